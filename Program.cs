@@ -10,7 +10,6 @@ public class Program {
 		Play (Console.In, Console.Out);
 	}
 
-	// Each object is tagged with its name.
 	static GameObject Make (string name, float z = 0) {
 		GameObject made = new GameObject (name);
 		made.tag = name;
@@ -35,12 +34,14 @@ public class Program {
 		GamePlay road = Make ("Tile").AddComponent<GamePlay> ();
 		road.Player = bike.transform;
 		road.Tile = road.transform;
-		Transform wheel = Make ("Wheel").transform;
-		GameObject car = Make ("Trafic", 100);
-		car.AddComponent<Collider> ();
-		TrafficCars traffic = car.AddComponent<TrafficCars> ();
-		traffic.StartingPoint = Make ("StartingPoint", 100).transform;
-		traffic.target = Make ("Target", 110).transform;
+		for (int z = 100; z <= 200; z += 100) {
+			GameObject car = Make ("Trafic", z);
+			car.AddComponent<Collider> ();
+			TrafficCars traffic = car.AddComponent<TrafficCars> ();
+			traffic.StartingPoint = Make ("StartingPoint", z).transform;
+			traffic.target = Make ("Target", z + 10).transform;
+			Make ("Wheel").transform.parent = car.transform;
+		}
 		Make ("TraficDestroyer").AddComponent<TraficDestroyer> ().Player = bike.transform;
 		string line;
 		while ((line = input.ReadLine ()) != null) {
@@ -53,7 +54,7 @@ public class Program {
 			if (words[0] == "wait")
 				MonoBehaviour.Run (float.Parse (words[^1]));
 			output.WriteLine ($"speed {speed.text} brake {camera.GetBool ("Brake")} wheeling {camera.GetBool ("Wheeling")} player {bike.transform.position.z} tile {road.transform.position.z}"
-				+ $" wheel {wheel.rotation.x} car {(GameObject.Find ("Trafic") == null ? "gone" : car.transform.position.z)}");
+				+ $" wheel {GameObject.Find ("Wheel").transform.rotation.x} car {GameObject.Find ("Trafic")?.transform.position.z.ToString () ?? "gone"}");
 		}
 	}
 }

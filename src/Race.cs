@@ -8,7 +8,7 @@ public class Race : MonoBehaviour {
 	Text SpeedText;
 
 	void Start () {
-		SpeedText = GameObject.FindGameObjectWithTag ("SpeedText").gameObject.GetComponent<Text> ();
+		SpeedText = GameObject.FindGameObjectWithTag ("SpeedText").GetComponent<Text> ();
 	}
 
 	IEnumerator Acceleration () {

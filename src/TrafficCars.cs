@@ -20,9 +20,9 @@ public class TrafficCars : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        // Collects every Wheel-tagged object in the scene once, so wheels spawned later are never
+        // Collects this car's wheels once, so wheels spawned later are never
         // spun.
-        Wheel = GameObject.FindGameObjectsWithTag("Wheel");
+        Wheel = System.Array.FindAll(GameObject.FindGameObjectsWithTag("Wheel"), w => w.transform.parent == transform);
     }
 
     // Update is called once per frame

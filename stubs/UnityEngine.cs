@@ -32,8 +32,8 @@ namespace UnityEngine {
 	}
 
 	public class Transform : Component {
-		// Euler angles: the stand-in does no Quaternion math.
 		public Vector3 position, rotation;
+		public Transform parent;
 		public void Rotate (Vector3 eulers) { rotation += eulers; }
 	}
 
