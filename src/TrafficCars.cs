@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine;
 using UnityEngine.SceneManagement;
 
 public class TrafficCars : MonoBehaviour {
@@ -52,7 +51,7 @@ public class TrafficCars : MonoBehaviour {
             {
 
                 // Turns by speed degrees each frame, not per second.
-                Wheel[i].transform.Rotate(speed*Vector3.right*1);
+                Wheel[i].transform.Rotate(speed*Vector3.right);
 
             }
 
