@@ -11,7 +11,7 @@ public class Brake : MonoBehaviour, IPointerUpHandler, IPointerDownHandler {
 	Text SpeedText;
 	// Use this for initialization
 	void Start () {
-		SpeedText = GameObject.FindGameObjectWithTag ("SpeedText").gameObject.GetComponent<Text> ();
+		SpeedText = GameObject.FindGameObjectWithTag ("SpeedText").GetComponent<Text> ();
 	}
 
 	public void OnPointerUp(PointerEventData data){

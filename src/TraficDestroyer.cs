@@ -13,7 +13,7 @@ public class TraficDestroyer : MonoBehaviour {
 	void Update () {
 
         // Follows only the player's z and keeps its own x and y.
-        transform.position = new Vector3(transform.position.x, transform.position.y, Player.transform.position.z);
+        transform.position = new Vector3(transform.position.x, transform.position.y, Player.position.z);
 
 	}
 

@@ -12,7 +12,7 @@ public class Wheeling : MonoBehaviour, IPointerUpHandler , IPointerDownHandler
     void Start()
     {
 
-        SpeedText = GameObject.FindGameObjectWithTag("SpeedText").gameObject.GetComponent<Text>();
+        SpeedText = GameObject.FindGameObjectWithTag("SpeedText").GetComponent<Text>();
 
     }
 

@@ -57,8 +57,6 @@ namespace UnityEngine {
 			Scene.Add (this);
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		public T AddComponent<T> () where T : Component, new () {
 			T component = new T { gameObject = this };
 			components.Add (component);
